@@ -1,6 +1,5 @@
-// Stand-in for the Unity engine and its UI package, with only what src/ calls; it is not the
-// engine. example/Game.cs does the engine's part: it builds the scene, runs the frames and
-// delivers input and collisions.
+// Stand-in for the Unity engine and its UI package, with only what src/ calls.
+// example/Game.cs does the engine's part.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -61,7 +60,7 @@ namespace UnityEngine
         public static Dictionary<string, float> values = new Dictionary<string, float>();
 
         public static float GetAxis(string axisName) => values.GetValueOrDefault(axisName);
-        public static float GetAxisRaw(string axisName) => values.GetValueOrDefault(axisName);
+        public static float GetAxisRaw(string axisName) => GetAxis(axisName);
 
         public static bool GetKeyDown(KeyCode key) => values.ContainsKey(key.ToString());
     }
