@@ -42,6 +42,7 @@ public class PlayerMovement : MonoBehaviour
         // diagonal input can then exceed speed.
         camForward.y = 0;
         camRight.y = 0;
+        camForward = camForward.normalized; // full speed at any pitch
 
         Vector3 relForwardMovement = vertical * camForward;
         Vector3 relRightMovement = strafe * camRight;
