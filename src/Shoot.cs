@@ -28,7 +28,7 @@ public class Shoot : MonoBehaviour
             //when using the Transform type version you don't need the GameObject.Find() in this case to find the bulletSpawnPoint
             Transform _bullet;
             // The prefab must carry a Rigidbody, or the velocity line below throws.
-            _bullet = Instantiate(bullet, bulletSpawnPoint.position, bulletSpawnPoint.rotation) as Transform;
+            _bullet = Instantiate(bullet, bulletSpawnPoint.position, bulletSpawnPoint.rotation);
 
             Vector3 direction = bulletSpawnPoint.forward;
             // Speed is set once at spawn; with bulletSpeed 2 the shot starts at 2 units per
